@@ -1,0 +1,10 @@
+namespace Calsarex.Authorize
+{
+    public enum RegStatus
+    {
+        Unknown,
+        Success,
+        KeyNotFound,
+        Fail
+    }
+}
